@@ -9,18 +9,6 @@ namespace CalroTo
     /// </summary>
     public partial class MainWindow : Window
     {
-        #region Public declarations
-        public decimal tempval { get; set; }
-        public int totalchild { get; set; }
-        public int momchild { get; set; }
-        public int dadchild { get; set; }
-        public decimal momequal { get; set; }
-        public decimal dadequal { get; set; }
-        public decimal shareA { get; set; }
-        public decimal shareB { get; set; }
-        public const int minAdjOrder = 100;
-        #endregion
-
         #region Methods
 
         //Shared Custody

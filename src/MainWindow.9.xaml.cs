@@ -6,9 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 
-using schedule1a_tn_gov;
-using _1040.IRS_Forms;
-using IRS_1040_PI;
 
 
 
