@@ -248,12 +248,12 @@ namespace CalroTo
             if (momdays != 0)
             {
                 // The average is whole days, rounded half away from zero. When equal time is
-                // present and the average rounds to 183, two decimals are kept so 182.5 is not
-                // shown as 183. For example, 365 / 2 = 182.5 gives 183 at first, then 182.50.
+                // present and the average rounds to 183, one decimal is kept so 182.5 is not
+                // shown as 183. For example, 365 / 2 = 182.5 gives 183 at first, then 182.5.
                 decimal momavg = Math.Round(Convert.ToDecimal(step9MtMotherAvgDays.Text) / momchild, 0, MidpointRounding.AwayFromZero);
                 if (equalTime && momavg == 183)
                 {
-                    momavg = Math.Round(Convert.ToDecimal(step9MtMotherAvgDays.Text) / momchild, 2, MidpointRounding.AwayFromZero);
+                    momavg = Math.Round(Convert.ToDecimal(step9MtMotherAvgDays.Text) / momchild, 1, MidpointRounding.AwayFromZero);
                 }
                 step9MtMotherAvgDays.Text = momavg.ToString();
             }
@@ -262,7 +262,7 @@ namespace CalroTo
                 decimal dadavg = Math.Round(Convert.ToDecimal(step9MtFatherAvgDays.Text) / dadchild, 0, MidpointRounding.AwayFromZero);
                 if (equalTime && dadavg == 183)
                 {
-                    dadavg = Math.Round(Convert.ToDecimal(step9MtFatherAvgDays.Text) / dadchild, 2, MidpointRounding.AwayFromZero);
+                    dadavg = Math.Round(Convert.ToDecimal(step9MtFatherAvgDays.Text) / dadchild, 1, MidpointRounding.AwayFromZero);
                 }
                 step9MtFatherAvgDays.Text = dadavg.ToString();
             }

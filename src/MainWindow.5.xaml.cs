@@ -636,10 +636,8 @@ namespace CalroTo
              {
                  if (!((momavg > 91) && (dadavg > 91)))
                  {
-                     // This is string concatenation, not addition: the two numbers are joined into
-                     // one text.
-                     step9MtAdjbcsoMother.Text = step9MtAdjbcsoMother.Text + step9MotherAdjBCSO92.Text;
-                     step9MtAdjbcsoFather.Text = step9MtAdjbcsoFather.Text + step9FatherAdjBCSO92.Text;
+                     step9MtAdjbcsoMother.Text = (Convert.ToDecimal(step9MtAdjbcsoMother.Text) + Convert.ToDecimal(step9MotherAdjBCSO92.Text)).ToString();
+                     step9MtAdjbcsoFather.Text = (Convert.ToDecimal(step9MtAdjbcsoFather.Text) + Convert.ToDecimal(step9FatherAdjBCSO92.Text)).ToString();
                  }
                  
              }
@@ -709,8 +707,7 @@ namespace CalroTo
                 }
                 if (father.Text == "")
                 {
-                    // Caretaker with only the mother named: when momequal is not zero she gets her
-                    // own total (mom), not the caretaker's.
+                    // Caretaker with only the mother named: the mother gets the full caretaker total.
                     if (momequal == 0)
                     {
                         tempval = caretaker;
@@ -718,7 +715,7 @@ namespace CalroTo
                     }
                     else
                     {
-                        step9MtAddexpMother.Text = mom.ToString();
+                        step9MtAddexpMother.Text = caretaker.ToString();
                     }
 
 

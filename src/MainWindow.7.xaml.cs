@@ -27,9 +27,9 @@ namespace CalroTo
             string strDate = DateTime.Now.ToString("MM/dd/yyyy");
             step9MsSumDate.Text = strDate;
             step9MsNumOfChildren.Text = totalchild.ToString();
-            // num1 adds momequal to dadchild, a field, not the parameter dadequal. The
-            // combination-parenting test below compares this mixed sum with totalchild.
-            decimal num1 = momequal + dadchild;
+            // num1 is the number of equal-time children. The combination-parenting test below
+            // compares it with totalchild.
+            decimal num1 = momequal + dadequal;
             // Standard parenting is the default. The two checks below can only override it, and
             // because the combination check runs second it wins over split when both hold.
             step9MsParentType.Text = "ST  -  STANDARD PARENTING";
@@ -40,7 +40,7 @@ namespace CalroTo
                 step9MsParentType.Text = "SP  -  SPLIT PARENTING";
 
             // Combination parenting applies when any equal-time count is positive but num1 does
-            // not reach totalchild. For example, momequal 1 + dadchild 1 against totalchild 3
+            // not reach totalchild. For example, momequal 0 + dadequal 1 against totalchild 3
             // gives combination.
             if ((momequal > 0 || dadequal > 0) && num1 != totalchild)
                 step9MsParentType.Text = "CO  -  COMBINATION PARENTING";
@@ -164,10 +164,8 @@ namespace CalroTo
                         tempval = Decimal.Divide(Convert.ToDecimal(step9MsSsa.Text), Math.Round(Convert.ToDecimal(step9MtFatherBenefit.Text), 2));
                         step9MsSsa.Text = string.Format("{0}/{1}", Convert.ToDecimal(step9MsSsa.Text), Math.Round(Convert.ToDecimal(step9MtFatherBenefit.Text), 2));
                     }
-                    if (step9MtFcsoFather.Text != "0.00" && step9MtFcsoFather.Text !="0")
+                    if (step9MtFinalcsoFather.Text != "0.00" && step9MtFinalcsoFather.Text !="0")
                     {
-                        // The condition tests the father's fcso box, but the value placed after
-                        // the slash comes from the father's final cso box.
                         tempval = Decimal.Divide(Convert.ToDecimal(step9MsFcso.Text), Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2));
                         step9MsFcso.Text = string.Format("{0}/{1}", Convert.ToDecimal(step9MsFcso.Text), Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2));
                     }
@@ -176,11 +174,10 @@ namespace CalroTo
             else
             {
                 // This path is used only when the mother has no amount. The father's figures fill
-                // the summary then, except for the deviation, which only reformats the "0.00" set
-                // above.
+                // the summary then.
                 if (Convert.ToDecimal(step9MtFcsoFather.Text) != 0 || Convert.ToDecimal(step9MtFatherBenefit.Text) != 0)
                 {
-                    step9MsDev.Text = Math.Round(Convert.ToDecimal(step9MsDev.Text), 2).ToString("0.00");
+                    step9MsDev.Text = Math.Round(Convert.ToDecimal(step9MtDevFather.Text), 2).ToString("0.00");
                     step9MsSsa.Text = Math.Round(Convert.ToDecimal(step9MtFatherBenefit.Text), 2).ToString();
                     step9MsFcso.Text = Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2).ToString("0.00");
                 }
