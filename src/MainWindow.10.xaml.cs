@@ -17,8 +17,8 @@ namespace CalroTo
         /// Walks the schedule rows until column 0 reaches findval or equals maxIncome, then steps
         /// back one row. With column 0 holding 0, 100, 200 and findval 150, the loop reads all
         /// three rows, rowval ends at 3 and drops to 2, so the row for 200 is used. This is the
-        /// first row at or above findval. findval must be above zero, or the loop never runs and
-        /// rowval becomes -1.
+        /// first row at or above findval. A findval of zero or below never enters the loop and
+        /// stays on the first row.
         /// </summary>
         private string IsIncomeInShadedArea(decimal income, int colVal)
         {
@@ -36,7 +36,7 @@ namespace CalroTo
                 tempval = Convert.ToDecimal(dt.Rows[rowval][0]);
                 rowval++;
             }
-            rowval--;
+            if (rowval > 0) { rowval--; }
             // The cell is returned as text, so callers may get "N/A" and not just a number.
             result = dt.Rows[rowval][colVal].ToString();
             return result;
@@ -59,7 +59,7 @@ namespace CalroTo
                 tempval = Convert.ToDecimal(dt.Rows[rowval][0]);
                 rowval++;
             }
-            rowval--;
+            if (rowval > 0) { rowval--; }
             result = Convert.ToDecimal(dt.Rows[rowval][colVal]);
 
             return result;

@@ -397,9 +397,9 @@ namespace CalroTo
 				HelpWindow3.Text = "Social Security Benefit amounts must be numeric values...also, no commas please...";
 			}
 
-			/*validation: no incomes without being listed in step 1*/
-			if ((mother.Text == "" && (Convert.ToDouble(motherIncome.Text) != 0 || Convert.ToDouble(motherSelfTax.Text) != 0 || Convert.ToDouble(motherFederalBenefit.Text) != 0))
-			|| (father.Text == "" && (Convert.ToDouble(fatherIncome.Text) != 0 || Convert.ToDouble(fatherSelfTax.Text) != 0 || Convert.ToDouble(fatherFederalBenefit.Text) != 0)))
+			/*validation: no incomes without being listed in step 1, once every amount is numeric*/
+			if (HelpWindow3.Text == "Text will appear here to assist you" && ((mother.Text == "" && (Convert.ToDouble(motherIncome.Text) != 0 || Convert.ToDouble(motherSelfTax.Text) != 0 || Convert.ToDouble(motherFederalBenefit.Text) != 0))
+			|| (father.Text == "" && (Convert.ToDouble(fatherIncome.Text) != 0 || Convert.ToDouble(fatherSelfTax.Text) != 0 || Convert.ToDouble(fatherFederalBenefit.Text) != 0))))
 			{
 				HelpWindow3.Text = "Please only enter incomes for parents/caretakers listed in Step 1...";
 			}
@@ -472,8 +472,13 @@ namespace CalroTo
 		{
 			// Step 2 validation is rerun before step 3 is used, so a step 2 error relocks tabs 3
 			// to 9 first. The sender and args are not read by that handler, so this and a null
-			// argument are passed.
+			// argument are passed. When step 2 passes, step 3 is rechecked too, so a step 3 error
+			// keeps tabs 4 to 9 locked.
 			Step2LostFocus(this, null);
+			if (Tab3.Focusable)
+			{
+				step3LostFocus(this, null);
+			}
 		}
 
         /*

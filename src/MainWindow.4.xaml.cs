@@ -152,10 +152,12 @@ namespace CalroTo
             {
                 // Without a caretaker, each child is credited to the parent with fewer days, and
                 // only that parent's days are added. A tie goes to the mother, since only a
-                // strictly larger mother entry moves the child to the father. Children with a
-                // blank father entry are skipped.
+                // strictly larger mother entry moves the child to the father. A blank entry beside
+                // the other parent's days counts as 0 days, as it does in step 2's check.
                 for (int dh = 0; dh < mom.Length; dh++)
                 {
+                    if (mom[dh] == "" && dad[dh] != "") { mom[dh] = "0"; }
+                    if (dad[dh] == "" && mom[dh] != "") { dad[dh] = "0"; }
                     if (mom[dh] != "" && mom[dh] != "182.5")
                     {
                         if (dad[dh] != "")
@@ -430,14 +432,14 @@ namespace CalroTo
                     // The scan walks up the income bands until it reaches the first band at or
                     // above the income or the maximum band. Backing up one row then picks that
                     // band. For example, bands 100, 200, 300 with an income of 150 stop after
-                    // reading 200, and the row holding 200 is used. An income above every band, or
-                    // a negative income, reads past the table or backs up to row -1, which throws.
+                    // reading 200, and the row holding 200 is used. A negative income never enters
+                    // the scan and stays on the first row.
                     while (tempval != maxIncome && tempval < findval)
                     {
                         tempval = Convert.ToDecimal(qualSchedule.Rows[rowval][0]);
                         rowval += 1;
                     }
-                    rowval -= 1;
+                    if (rowval > 0) { rowval -= 1; }
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][imihch]);
 
                     tempfind = imihch;
@@ -502,7 +504,7 @@ namespace CalroTo
                         tempval = Convert.ToDecimal(qualSchedule.Rows[rowval][0]);
                         rowval += 1;
                     }
-                    rowval -= 1;
+                    if (rowval > 0) { rowval -= 1; }
                     holdit = 0;
 
 
@@ -560,7 +562,7 @@ namespace CalroTo
                         tempval = Convert.ToDecimal(qualSchedule.Rows[rowval][0]);
                         rowval += 1;
                     }
-                    rowval -= 1;
+                    if (rowval > 0) { rowval -= 1; }
                     holdit = 0;
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][nmihch]);
 
@@ -628,7 +630,7 @@ namespace CalroTo
                         tempval = Convert.ToDecimal(qualSchedule.Rows[rowval][0]);
                         rowval += 1;
                     }
-                    rowval -= 1;
+                    if (rowval > 0) { rowval -= 1; }
                     holdit = 0;
 
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][nmfihch]);
