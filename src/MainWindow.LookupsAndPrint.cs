@@ -2,10 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Resources;
 using System.Diagnostics;
-using System.Windows.Controls.Primitives;
-using System.Windows.Threading;
 using System.Data;
 
 namespace CalroTo

@@ -1,15 +1,6 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Data;
-using System.Windows.Xps.Packaging;
-using System.Windows.Xps;
-using System.Data.OleDb;
-using System.Windows.Shell;
-using System.Printing;
-using System.Windows.Markup;
-using System.Runtime.Remoting.Contexts;
-using System.Windows.Automation.Peers;
 
 
 

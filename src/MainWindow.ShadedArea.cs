@@ -1,9 +1,4 @@
-using System.IO.IsolatedStorage;
-using System.Xml.Serialization;
-using System.Xml.Schema;
-using System.Xml.Xsl;
 using System.Windows;
-using System.Windows.Controls;
 
 
 

@@ -1,9 +1,5 @@
 using System;
-using System.Data.SqlClient;
-using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
 
 
 namespace CalroTo

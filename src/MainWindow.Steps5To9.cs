@@ -2,12 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
-using System.Data;
-
-using System.Windows.Controls.Primitives;
-using System.Windows.Media.Effects;
-
-using System.Windows.Threading;
 
 
 namespace CalroTo

@@ -1,10 +1,5 @@
 using System;
 using System.Windows;
-using System.Data.SqlClient;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-using System.Net.Sockets;
-using Microsoft.Win32;
 
 
 namespace CalroTo

@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Data;
-using System.Windows.Media.Animation;
 namespace CalroTo
 {
     /// <summary>
