@@ -20,8 +20,8 @@ namespace CalroTo
             decimal dAdd = Convert.ToDecimal(step9MtAddexpFather.Text);
             // An "N/A" or empty adjusted BCSO counts as zero, so the ASO becomes just the
             // additional expenses.
-            decimal momadjbcso = (step9MtAdjbcsoMother.Text.ToString() == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoMother.Text)) ? Convert.ToDecimal(0) : Convert.ToDecimal(step9MtAdjbcsoMother.Text);
-            decimal dadadjbcso = (step9MtAdjbcsoFather.Text.ToString() == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoFather.Text)) ? Convert.ToDecimal(0) : Convert.ToDecimal(step9MtAdjbcsoFather.Text);
+            decimal momadjbcso = (step9MtAdjbcsoMother.Text == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoMother.Text)) ? 0m : Convert.ToDecimal(step9MtAdjbcsoMother.Text);
+            decimal dadadjbcso = (step9MtAdjbcsoFather.Text == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoFather.Text)) ? 0m : Convert.ToDecimal(step9MtAdjbcsoFather.Text);
             step9MtAsoMother.Text = (mAdd + momadjbcso).ToString(); //added adjusted bcso
             step9MtAsoFather.Text = (dAdd + dadadjbcso).ToString(); //added adjusted bcso
 
@@ -233,11 +233,6 @@ namespace CalroTo
             decimal momincome = Convert.ToDecimal(step9MtModMother.Text);
             decimal dadincome = Convert.ToDecimal(step9MtModFather.Text);
 
-            decimal mominc = Convert.ToDecimal(step9MtMotherIncome.Text);
-            decimal dadinc = Convert.ToDecimal(step9MtFatherIncome.Text);
-            decimal momrisenser = decimal.Multiply(mominc, 12);
-            decimal dadrisenser = decimal.Multiply(dadinc, 12);
-
             decimal sigvarmom = 0;
             decimal sigvardad = 0;
             decimal momactvar = 0;
@@ -364,10 +359,10 @@ namespace CalroTo
                 adjpaymentmother = decimal.Subtract(adjpaymentmother, adjpaymentfather);
                 adjpaymentfather = 0;
             }
-            step9MtFcsoMother.Text = decimal.Add(adjpaymentmother, 0).ToString();
+            step9MtFcsoMother.Text = adjpaymentmother.ToString();
             step9MtFcsoMother.Text = Math.Round(Convert.ToDecimal(step9MtFcsoMother.Text), 2, MidpointRounding.AwayFromZero).ToString();
 
-            step9MtFcsoFather.Text = decimal.Add(adjpaymentfather, 0).ToString();
+            step9MtFcsoFather.Text = adjpaymentfather.ToString();
             step9MtFcsoFather.Text = Math.Round(Convert.ToDecimal(step9MtFcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString();
 
             decimal cashassista = Convert.ToDecimal(step9MtMotherBenefit.Text);
@@ -524,7 +519,7 @@ namespace CalroTo
             step9MtActvarMother.Text = Math.Round(Convert.ToDecimal(step9MtActvarMother.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
             step9MtActvarFather.Text = Math.Round(Convert.ToDecimal(step9MtActvarFather.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
 
-            step9MtAdjbcsoMother.Text = (step9MtAdjbcsoMother.Text.ToString() == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoMother.Text)) ? step9MtAdjbcsoMother.Text : Math.Round(Convert.ToDecimal(step9MtAdjbcsoMother.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
+            step9MtAdjbcsoMother.Text = (step9MtAdjbcsoMother.Text == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoMother.Text)) ? step9MtAdjbcsoMother.Text : Math.Round(Convert.ToDecimal(step9MtAdjbcsoMother.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
             step9MthiMother.Text = Math.Round(Convert.ToDecimal(step9MthiMother.Text), 2, MidpointRounding.AwayFromZero).ToString();
             step9MtrmeMother.Text = Math.Round(Convert.ToDecimal(step9MtrmeMother.Text), 2, MidpointRounding.AwayFromZero).ToString();
             step9MtccMother.Text = Math.Round(Convert.ToDecimal(step9MtccMother.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
@@ -537,7 +532,7 @@ namespace CalroTo
             step9MtsbcsoMother.Text = Math.Round(Convert.ToDecimal(step9MtsbcsoMother.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
             step9MtsbcsoFather.Text = Math.Round(Convert.ToDecimal(step9MtsbcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
 
-            step9MtAdjbcsoFather.Text = (step9MtAdjbcsoFather.Text.ToString() == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoFather.Text)) ? step9MtAdjbcsoFather.Text : Math.Round(Convert.ToDecimal(step9MtAdjbcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
+            step9MtAdjbcsoFather.Text = (step9MtAdjbcsoFather.Text == "N/A" || string.IsNullOrEmpty(step9MtAdjbcsoFather.Text)) ? step9MtAdjbcsoFather.Text : Math.Round(Convert.ToDecimal(step9MtAdjbcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
             step9MthiFather.Text = Math.Round(Convert.ToDecimal(step9MthiFather.Text), 2, MidpointRounding.AwayFromZero).ToString();
             step9MtrmeFather.Text = Math.Round(Convert.ToDecimal(step9MtrmeFather.Text), 2, MidpointRounding.AwayFromZero).ToString("0.00");
             step9MtccFather.Text = Math.Round(Convert.ToDecimal(step9MtccFather.Text), 2, MidpointRounding.AwayFromZero).ToString();

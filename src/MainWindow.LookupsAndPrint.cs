@@ -11,39 +11,34 @@ namespace CalroTo
     {
         #region - Global Functions
         /// <summary>
-        /// Walks the schedule rows until column 0 reaches findval or equals maxIncome, then steps
-        /// back one row. With column 0 holding 0, 100, 200 and findval 150, the loop reads all
+        /// Walks the schedule rows until column 0 reaches income or equals maxIncome, then steps
+        /// back one row. With column 0 holding 0, 100, 200 and income 150, the loop reads all
         /// three rows, rowval ends at 3 and drops to 2, so the row for 200 is used. This is the
-        /// first row at or above findval. A findval of zero or below never enters the loop and
+        /// first row at or above income. An income of zero or below never enters the loop and
         /// stays on the first row.
         /// </summary>
         private string IsIncomeInShadedArea(decimal income, int colVal)
         {
-            string result = "";
             rowval = 0;
             tempval = 0m;
             holdit = 0m;
             DataTable dt = ScheduleIncomeShadedArea();
 
-            // tempval starts at 0 so the first row is always read when findval is positive. The
+            // tempval starts at 0 so the first row is always read when income is positive. The
             // maxIncome test stops the walk at the top bracket rather than running past the
             // table's last row.
-            while (tempval != maxIncome && tempval < findval)
+            while (tempval != maxIncome && tempval < income)
             {
                 tempval = Convert.ToDecimal(dt.Rows[rowval][0]);
                 rowval++;
             }
             if (rowval > 0) { rowval--; }
             // The cell is returned as text, so callers may get "N/A" and not just a number.
-            result = dt.Rows[rowval][colVal].ToString();
-            return result;
+            return dt.Rows[rowval][colVal].ToString();
         }
 
         private decimal ShareBcsoIncome(decimal income, int colVal)
         {
-            decimal result;
-
-            result = 0m;
             rowval = 0;
             tempval = 0m;
             holdit = 0m;
@@ -51,15 +46,13 @@ namespace CalroTo
 
             // Same row search as IsIncomeInShadedArea, but it reads the Schedule table and
             // converts the cell to decimal. A non-numeric cell throws here.
-            while (tempval != maxIncome && tempval < findval)
+            while (tempval != maxIncome && tempval < income)
             {
                 tempval = Convert.ToDecimal(dt.Rows[rowval][0]);
                 rowval++;
             }
             if (rowval > 0) { rowval--; }
-            result = Convert.ToDecimal(dt.Rows[rowval][colVal]);
-
-            return result;
+            return Convert.ToDecimal(dt.Rows[rowval][colVal]);
         }
 
         /// <summary>

@@ -26,69 +26,6 @@ namespace CalroTo
             string ncte = nonParentCareTaker.Text;
             string mo = mother.Text;
             string f = father.Text;
-            int tempm1;
-            // A blank or non-numeric day entry becomes 0 here, but the loops below use the raw
-            // text through Convert.ToDecimal, so a non-blank entry that is not a number still
-            // throws there.
-            if (!int.TryParse(this.step9Mtdm1.Text, out tempm1)) tempm1 = 0;
-            int tempm2;
-            if (!int.TryParse(this.step9Mtdm2.Text, out tempm2)) tempm2 = 0;
-            int tempm3;
-            if (!int.TryParse(this.step9Mtdm3.Text, out tempm3)) tempm3 = 0;
-            int tempm4;
-            if (!int.TryParse(this.step9Mtdm4.Text, out tempm4)) tempm4 = 0;
-            int tempm5;
-            if (!int.TryParse(this.step9Mtdm5.Text, out tempm5)) tempm5 = 0;
-            int tempm6;
-            if (!int.TryParse(this.step9Mtdm6.Text, out tempm6)) tempm6 = 0;
-            int tempm7;
-            if (!int.TryParse(this.step9Mtdm7.Text, out tempm7)) tempm7 = 0;
-            int tempm8;
-            if (!int.TryParse(this.step9Mtdm8.Text, out tempm8)) tempm8 = 0;
-            int tempm9;
-            if (!int.TryParse(this.step9Mtdm9.Text, out tempm9)) tempm9 = 0;
-            int tempm10;
-            if (!int.TryParse(this.step9Mtdm10.Text, out tempm10)) tempm10 = 0;
-            int tempf1;
-            if (!int.TryParse(this.step9Mtdf1.Text, out tempf1)) tempf1 = 0;
-            int tempf2;
-            if (!int.TryParse(this.step9Mtdf2.Text, out tempf2)) tempf2 = 0;
-            int tempf3;
-            if (!int.TryParse(this.step9Mtdf3.Text, out tempf3)) tempf3 = 0;
-            int tempf4;
-            if (!int.TryParse(this.step9Mtdf4.Text, out tempf4)) tempf4 = 0;
-            int tempf5;
-            if (!int.TryParse(this.step9Mtdf5.Text, out tempf5)) tempf5 = 0;
-            int tempf6;
-            if (!int.TryParse(this.step9Mtdf6.Text, out tempf6)) tempf6 = 0;
-            int tempf7;
-            if (!int.TryParse(this.step9Mtdf7.Text, out tempf7)) tempf7 = 0;
-            int tempf8;
-            if (!int.TryParse(this.step9Mtdf8.Text, out tempf8)) tempf8 = 0;
-            int tempf9;
-            if (!int.TryParse(this.step9Mtdf9.Text, out tempf9)) tempf9 = 0;
-            int tempf10;
-            if (!int.TryParse(this.step9Mtdf10.Text, out tempf10)) tempf10 = 0;
-            int tempth1;
-            if (!int.TryParse(this.step9Mtdct1.Text, out tempth1)) tempth1 = 0;
-            int tempth2;
-            if (!int.TryParse(this.step9Mtdct2.Text, out tempth2)) tempth2 = 0;
-            int tempth3;
-            if (!int.TryParse(this.step9Mtdct3.Text, out tempth3)) tempth3 = 0;
-            int tempth4;
-            if (!int.TryParse(this.step9Mtdct4.Text, out tempth4)) tempth4 = 0;
-            int tempth5;
-            if (!int.TryParse(this.step9Mtdct5.Text, out tempth5)) tempth5 = 0;
-            int tempth6;
-            if (!int.TryParse(this.step9Mtdct6.Text, out tempth6)) tempth6 = 0;
-            int tempth7;
-            if (!int.TryParse(this.step9Mtdct7.Text, out tempth7)) tempth7 = 0;
-            int tempth8;
-            if (!int.TryParse(this.step9Mtdct8.Text, out tempth8)) tempth8 = 0;
-            int tempth9;
-            if (!int.TryParse(this.step9Mtdct9.Text, out tempth9)) tempth9 = 0;
-            int tempth10;
-            if (!int.TryParse(this.step9Mtdct10.Text, out tempth10)) tempth10 = 0;
 
             
             string momprop = "";
@@ -205,8 +142,8 @@ namespace CalroTo
             // Equal-time children added no days in the loops, so 182.5 days per such child are
             // added back to the alternate parent's total here. For example, dadequal = 2 adds 365
             // to daddays.
-            if ((momprop == "X" || split1 == "X") && (dadequal != 0 || momequal != 0)) { daddays += Convert.ToDecimal(182.5) * dadequal; }
-            if (fatherprop == "X" && (dadequal != 0 || momequal != 0)) { momdays += Convert.ToDecimal(182.5) * momequal; }
+            if ((momprop == "X" || split1 == "X") && (dadequal != 0 || momequal != 0)) { daddays += 182.5M * dadequal; }
+            if (fatherprop == "X" && (dadequal != 0 || momequal != 0)) { momdays += 182.5M * momequal; }
 
             step9MtMotherPrp.Text = momprop;
             step9MtCareTakerPrp.Text = caretakerprop;
@@ -222,10 +159,6 @@ namespace CalroTo
             step9McFatherArp.Text = fatherarp;
             step9McMotherSplit.Text = split1;
             step9McFatherSplit.Text = split2;
-            // The "0" is replaced straight away on the next lines, so the average fields always
-            // end up showing the raw totals until the averaging below.
-            step9MtMotherAvgDays.Text = "0";
-            step9MtFatherAvgDays.Text = "0";
             step9MtMotherAvgDays.Text = momdays.ToString();
             step9MtFatherAvgDays.Text = daddays.ToString();
 
@@ -267,9 +200,6 @@ namespace CalroTo
             // 2879.99.
             step9McGrossIncomeMother.Text = (Math.Round(Convert.ToDecimal(motherIncome.Text), 2) - Math.Round(Convert.ToDecimal(motherSelfTax.Text), 2)).ToString("0.00");
             step9McGrossIncomeFather.Text = (Math.Round(Convert.ToDecimal(fatherIncome.Text), 2) - Math.Round(Convert.ToDecimal(fatherSelfTax.Text), 2)).ToString("0.00");
-            // The with-benefit figures are worked out but not used further in this method.
-            decimal momIncomeWithBenefit = Math.Round(Convert.ToDecimal(motherIncome.Text), 2) - Math.Round(Convert.ToDecimal(motherSelfTax.Text), 2) + Math.Round(Convert.ToDecimal(motherFederalBenefit.Text), 2);
-            decimal fatherIncomeWithBenefit = Math.Round(Convert.ToDecimal(fatherIncome.Text), 2) - Math.Round(Convert.ToDecimal(fatherSelfTax.Text), 2) + Math.Round(Convert.ToDecimal(fatherFederalBenefit.Text), 2);
             decimal momCalcIncome = Math.Round(Convert.ToDecimal(motherIncome.Text), 2) - Math.Round(Convert.ToDecimal(motherSelfTax.Text), 2);
             decimal fatherCalcIncome = Math.Round(Convert.ToDecimal(fatherIncome.Text), 2) - Math.Round(Convert.ToDecimal(fatherSelfTax.Text), 2);
             #endregion
@@ -303,7 +233,6 @@ namespace CalroTo
             // The schedule column is chosen from these copies, so capping them at 5 leaves the
             // displayed counts as entered.
             int imihch = mihchild;
-            int imfihch = fihchild;
             int nmihch = mnihchild;
             int nmfihch = fnihchild;
             decimal mspend = Math.Round(Convert.ToDecimal(step5Mdms.Text), 2);
@@ -317,7 +246,7 @@ namespace CalroTo
             step9IHC6Mom.Text = step4ChM6.Text;
             step9IHC7Mom.Text = step4ChM7.Text;
             step9IHC8Mom.Text = step4ChM8.Text;
-            step9IHC9Mom.Text = step4ChM9.Text; ;
+            step9IHC9Mom.Text = step4ChM9.Text;
             step9IHC10Mom.Text = step4ChM10.Text;
 
             step9IHDB1Mom.Text = step4DM1.Text;
@@ -361,7 +290,7 @@ namespace CalroTo
             step9IHC6Dad.Text = step4ChF6.Text;
             step9IHC7Dad.Text = step4ChF7.Text;
             step9IHC8Dad.Text = step4ChF8.Text;
-            step9IHC9Dad.Text = step4ChF9.Text; ;
+            step9IHC9Dad.Text = step4ChF9.Text;
             step9IHC10Dad.Text = step4ChF10.Text;
 
             step9IHDB1Dad.Text = step4DF1.Text;
@@ -408,8 +337,6 @@ namespace CalroTo
             {
                 rowval = 0;
                 tempval = 0;
-                findval = 0;
-
                 findval = momCalcIncome;
                 step9McInHomeQualChildMother.Text = "# " + mihchild.ToString();
                 // The schedule has only five children columns, so six or more children use column
@@ -442,7 +369,7 @@ namespace CalroTo
                     if (momCalcIncome < 0) { holdit = 0; }
                     // The adjusted credit is 75% of the schedule amount. For example, 400.00
                     // becomes 300.00.
-                    holdit = holdit * Convert.ToDecimal(0.75);
+                    holdit = holdit * 0.75M;
 
                     step9McadjtcsoMother.Text = Math.Round(holdit, 2).ToString();
                     step9MtInHomeCreditMother.Text = Math.Round(holdit, 2).ToString();
@@ -456,7 +383,7 @@ namespace CalroTo
                     decimal a = hiincome();
 
                     step9MctcsoMother.Text = Math.Round(a, 2).ToString("0.00");
-                    decimal temp = a * Convert.ToDecimal(0.75);
+                    decimal temp = a * 0.75M;
 
                     step9McadjtcsoMother.Text = Math.Round(temp, 2).ToString();
                     step9MtInHomeCreditMother.Text = Math.Round(temp, 2).ToString();
@@ -469,7 +396,7 @@ namespace CalroTo
                 {
                     holdit = Convert.ToDecimal(capTest);
                     step9MctcsoMother.Text = Math.Round(holdit, 2).ToString("0.00");
-                    holdit = holdit * Convert.ToDecimal(0.75);
+                    holdit = holdit * 0.75M;
                     step9McadjtcsoMother.Text = Math.Round(holdit, 2).ToString();
                     step9MtInHomeCreditMother.Text = Math.Round(holdit, 2).ToString();
                 }
@@ -480,8 +407,6 @@ namespace CalroTo
             {
                 rowval = 0;
                 tempval = 0;
-                findval = 0;
-
                 findval = fatherCalcIncome;
                 step9McInHomeQualChildFather.Text = "# " + fihchild.ToString();
                 // Unlike the mother's block, the father's count itself is capped here. That is
@@ -496,8 +421,6 @@ namespace CalroTo
                         rowval += 1;
                     }
                     if (rowval > 0) { rowval -= 1; }
-                    holdit = 0;
-
 
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][fihchild]);
 
@@ -539,8 +462,6 @@ namespace CalroTo
 
                 rowval = 0;
                 tempval = 0;
-                findval = 0;
-
                 findval = momCalcIncome;
                 step9McNotInHomeQualChildMother.Text = "# " + nmihch.ToString();
                 if (nmihch > 5) { step9McNotInHomePlus.Text = "5+ Children"; nmihch = 5; }
@@ -554,7 +475,6 @@ namespace CalroTo
                         rowval += 1;
                     }
                     if (rowval > 0) { rowval -= 1; }
-                    holdit = 0;
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][nmihch]);
 
                     tempfind = nmihch;
@@ -583,9 +503,8 @@ namespace CalroTo
                 double capTest = credcap();
                 if (capTest != 0)
                 {
-                    double tempok = capTest;
-                    step9McNIHMother.Text = Math.Round(tempok, 2).ToString("0.00");
-                    decimal temp = ((decimal)tempok) * 0.75M;
+                    step9McNIHMother.Text = Math.Round(capTest, 2).ToString("0.00");
+                    decimal temp = (decimal)capTest * 0.75M;
 
                     step9McAdjNIHMother.Text = Math.Round(temp, 2).ToString();
                     step9McNihAllowableCreditMother.Text = Math.Round(temp, 2).ToString("0.00");
@@ -600,15 +519,13 @@ namespace CalroTo
                 step9McNIHMother.Text = "0.00";
                 step9McAdjNIHMother.Text = "0.00";
                 step9McNihAllowableCreditMother.Text = "0.00";
-                step9MtNotInHomeCreditMother.Text = "0.00"; ;
+                step9MtNotInHomeCreditMother.Text = "0.00";
             }
             if (nmfihch > 0)
             {
 
                 rowval = 0;
                 tempval = 0;
-                findval = 0;
-
                 findval = fatherCalcIncome;
                 step9McNotInHomeQualChildFather.Text = "# " + nmfihch.ToString();
                 if (nmfihch > 5) { step9McNotInHomePlus.Text = "5+ Children"; nmfihch = 5; }
@@ -622,11 +539,7 @@ namespace CalroTo
                         rowval += 1;
                     }
                     if (rowval > 0) { rowval -= 1; }
-                    holdit = 0;
-
                     holdit = Convert.ToDecimal(qualSchedule.Rows[rowval][nmfihch]);
-                    // This early value is always replaced a few lines below by the 75% figure.
-                    step9MtNotInHomeCreditFather.Text = Math.Round(holdit, 2).ToString().ToString();
                     tempfind = nmfihch;
 
                     step9McNIHFather.Text = Math.Round(holdit, 2).ToString("0.00");
@@ -653,9 +566,8 @@ namespace CalroTo
                 double capTest = credcap();
                 if (capTest != 0)
                 {
-                    decimal tempzero = (decimal)capTest;
-                    step9McNIHFather.Text = Math.Round(tempzero, 2).ToString("0.00");
-                    holdit = tempzero;
+                    holdit = (decimal)capTest;
+                    step9McNIHFather.Text = Math.Round(holdit, 2).ToString("0.00");
                     holdit = holdit * 0.75M;
 
                     step9McAdjNIHFather.Text = Math.Round(holdit, 2).ToString();
@@ -671,7 +583,7 @@ namespace CalroTo
                 step9McNIHFather.Text = "0.00";
                 step9McAdjNIHFather.Text = "0.00";
                 step9McNihAllowableCreditFather.Text = "0.00";
-                step9MtNotInHomeCreditFather.Text = "0.00"; ;
+                step9MtNotInHomeCreditFather.Text = "0.00";
             }
 
             // Blank credit fields become 0.00 before conversion, since Convert.ToDecimal throws on
@@ -717,7 +629,7 @@ namespace CalroTo
 
 
 
-            // Runs after all credits are written, since ptacalc presumably reads these fields.
+            // Runs after all credits are written, since ptacalc reads these fields.
             ptacalc();
 
 

@@ -101,10 +101,9 @@ namespace CalroTo
 
 		private void TabItem_LostFocus_1(object sender, RoutedEventArgs e)
 		{
-			int x;
 			// A blank case number is accepted because private cases may have none; any other text
 			// must parse as an Int32 before step 2 can be reached.
-			if ((Int32.TryParse(tcsesCaseNum.Text, out x) || tcsesCaseNum.Text == "")
+			if ((Int32.TryParse(tcsesCaseNum.Text, out _) || tcsesCaseNum.Text == "")
 
 				)
 			{		

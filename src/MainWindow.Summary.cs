@@ -53,17 +53,17 @@ namespace CalroTo
             // An exact half-year of 182.5 days is shown as is, so 182.5 is not rounded to 182 by
             // banker's rounding. Any other day count is rounded to a whole number, so 182.6
             // becomes 183.
-            if (daysA != Convert.ToDecimal(182.5))
+            if (daysA != 182.5M)
             {
-                step9MsSumDaysMother.Text = Math.Round(Convert.ToDecimal(daysA)).ToString();
+                step9MsSumDaysMother.Text = Math.Round(daysA).ToString();
             }
             else
             {
                 step9MsSumDaysMother.Text = daysA.ToString();
             }
-            if (daysB != Convert.ToDecimal(182.5))
+            if (daysB != 182.5M)
             {
-                step9MsSumDaysFather.Text = Math.Round(Convert.ToDecimal(daysB)).ToString();
+                step9MsSumDaysFather.Text = Math.Round(daysB).ToString();
             }
             else
             {
@@ -149,19 +149,14 @@ namespace CalroTo
                     // text comparisons, so an entry such as "0.0" still counts as non-zero here.
                     if (step9MtDevFather.Text != "0.00" && step9MtDevFather.Text != "0")
                     {
-                        // The quotient stored in tempval is replaced on each of the three
-                        // branches, so only the last branch taken leaves its value there.
-                        tempval = Decimal.Divide(Convert.ToDecimal(step9MsDev.Text), Math.Round(Convert.ToDecimal(step9MtDevFather.Text), 2));
                         step9MsDev.Text = string.Format("{0}/{1}", Convert.ToDecimal(step9MsDev.Text), Math.Round(Convert.ToDecimal(step9MtDevFather.Text), 2));
                     }
                     if (step9MtFatherBenefit.Text != "0.00" && step9MtFatherBenefit.Text != "0")
                     {
-                        tempval = Decimal.Divide(Convert.ToDecimal(step9MsSsa.Text), Math.Round(Convert.ToDecimal(step9MtFatherBenefit.Text), 2));
                         step9MsSsa.Text = string.Format("{0}/{1}", Convert.ToDecimal(step9MsSsa.Text), Math.Round(Convert.ToDecimal(step9MtFatherBenefit.Text), 2));
                     }
                     if (step9MtFinalcsoFather.Text != "0.00" && step9MtFinalcsoFather.Text !="0")
                     {
-                        tempval = Decimal.Divide(Convert.ToDecimal(step9MsFcso.Text), Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2));
                         step9MsFcso.Text = string.Format("{0}/{1}", Convert.ToDecimal(step9MsFcso.Text), Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2));
                     }
                 }
@@ -651,42 +646,37 @@ namespace CalroTo
         {
             // If findval is below maxIncome, num1 is negative and the result falls below the
             // column's base amount.
-            decimal num1 = findval - new decimal(maxIncome);
-            double num2 = 0.0;
-            double num3 = 0.0;
+            decimal num1 = findval - maxIncome;
+            decimal num2 = 0m;
+            decimal num3 = 0m;
             // Only columns 1 to 5 are defined. Any other colval leaves both the rate and the base
             // at zero, so the result is 0.
             if (colval == 1)
             {
-                num2 = 0.0681;
-                num3 = 2231.0;
+                num2 = 0.0681m;
+                num3 = 2231m;
             }
             if (colval == 2)
             {
-                num2 = 0.0722;
-                num3 = 2803.0;
+                num2 = 0.0722m;
+                num3 = 2803m;
             }
             if (colval == 3)
             {
-                num2 = 0.0777;
-                num3 = 2954.0;
+                num2 = 0.0777m;
+                num3 = 2954m;
             }
             if (colval == 4)
             {
-                num2 = 0.0805;
-                num3 = 3294.0;
+                num2 = 0.0805m;
+                num3 = 3294m;
             }
             if (colval == 5)
             {
-                num2 = 0.0866;
-                num3 = 3624.0;
+                num2 = 0.0866m;
+                num3 = 3624m;
             }
-            // The double rates are cast to decimal before multiplying, so the decimal arithmetic
-            // does not pick up binary fractions.
-            decimal d1 = Decimal.Multiply(num1, (decimal)num2);
-            decimal d2 = Decimal.Add(d1, (decimal)num3);
-            decimal num4 = Math.Round(d2, 2, MidpointRounding.AwayFromZero);
-            return num4;
+            return Math.Round(num1 * num2 + num3, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -696,44 +686,41 @@ namespace CalroTo
         /// </summary>
         private decimal hiincome()
         {
-            decimal num1;
-            num1 = 0m;
+            decimal num1 = 0m;
             if (findit == "A")
-                num1 = Convert.ToDecimal(step9McGrossIncomeMother.Text) - new decimal(maxIncome);
+                num1 = Convert.ToDecimal(step9McGrossIncomeMother.Text) - maxIncome;
 
             if (findit == "B")
-                num1 = Convert.ToDecimal(step9McGrossIncomeFather.Text) - new decimal(maxIncome);
+                num1 = Convert.ToDecimal(step9McGrossIncomeFather.Text) - maxIncome;
 
-            double num3 = 0.0;
+            decimal num3 = 0m;
             int num4 = 0;
             if (tempfind == 1)
             {
-                num3 = 0.0681;
+                num3 = 0.0681m;
                 num4 = 2231;
             }
             if (tempfind == 2)
             {
-                num3 = 0.0722;
+                num3 = 0.0722m;
                 num4 = 2803;
             }
             if (tempfind == 3)
             {
-                num3 = 0.0777;
+                num3 = 0.0777m;
                 num4 = 2954;
             }
             if (tempfind == 4)
             {
-                num3 = 0.0805;
+                num3 = 0.0805m;
                 num4 = 3294;
             }
             if (tempfind == 5)
             {
-                num3 = 0.0866;
+                num3 = 0.0866m;
                 num4 = 3624;
             }
-            decimal num5 = Decimal.Multiply(num1, Convert.ToDecimal(num3));
-            decimal d = Decimal.Add(num5, num4);
-            return Math.Round(d, 2, MidpointRounding.AwayFromZero);
+            return Math.Round(num1 * num3 + num4, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -137,8 +137,6 @@ namespace CalroTo
 
             decimal momagi = Convert.ToDecimal(step9MtAgiMother.Text);
             decimal dadagi = Convert.ToDecimal(step9MtAgiFather.Text);
-            string momavgdays = step9MtMotherAvgDays.Text;
-            string dadavgdays = step9MtFatherAvgDays.Text;
             // SSR flags and shares are reset on every run, so values from a previous calculation
             // never carry over when no branch below applies.
             ssrAdjMotherFlag = "";
@@ -218,8 +216,6 @@ namespace CalroTo
 
                     int whatkids = 0;
                     holdit = 0;
-                    int originalmomc = momc;
-                    int originaldadc = dadc;
                     // With no non-parent caretaker, the number of children is the sum of both
                     // parents' counts. Otherwise it is totalchild, and either way it is capped at
                     // 5.
@@ -320,10 +316,7 @@ namespace CalroTo
                         rowval -= 1;
                         holdit = Convert.ToDecimal(bcsotable.Rows[rowval][momc]);
                         step9MtbcsoFather.Text = holdit.ToString();
-                        // This branch compares against the literal 28250, while the mother's
-                        // branch below compares against maxIncome. The two cut-offs agree only if
-                        // maxIncome equals 28250.
-                        if (Convert.ToDecimal(step9MtCombGrossIncome.Text) > 28250)
+                        if (Convert.ToDecimal(step9MtCombGrossIncome.Text) > MainWindow.maxIncome)
                         {
                             step9MtbcsoFather.Text = (highincome(momc, findval)).ToString();
                         }
@@ -372,7 +365,6 @@ namespace CalroTo
             step9MtbcsoMother.Text = Math.Round(bcsoa, 2).ToString();
             step9MtbcsoFather.Text = Math.Round(bcsob, 2).ToString();
             step9MtbcsoCaretaker.Text = Math.Round(bcsoc, 2).ToString();
-            decimal payforA = 0;
             decimal payforB = 0;
             decimal percentA = Convert.ToDecimal(step9PercentShareIncMother.Text);
             decimal percentB = Convert.ToDecimal(step9PercentShareIncFather.Text);
@@ -415,11 +407,8 @@ namespace CalroTo
             }
 
             decimal payforC = 0;
-            decimal payforD = 0;
             decimal payforE = 0;
             decimal payforF = 0;
-            decimal payforG = 0;
-            decimal payforH = 0;
 
 
             // The values are read back from the boxes so the figures used are the rounded ones.
@@ -473,8 +462,6 @@ namespace CalroTo
                 dadavg = Convert.ToDecimal(step9MtFatherAvgDays.Text);
             }
 
-            decimal newpay = 0;
-            decimal newpay2 = 0;
             if (nonParentCareTaker.Text == "")
             {
                 // totalchild is recomputed here, but ptacalc and findbcso have already used its
@@ -668,17 +655,8 @@ namespace CalroTo
             decimal mom = Convert.ToDecimal(step9MtTotalAddExpMother.Text);
             decimal dad = Convert.ToDecimal(step9MtTotalAddExpFather.Text);
             decimal caretaker = Convert.ToDecimal(step9MtTotalAddExpCareTaker.Text);
-            decimal tempmom = Convert.ToDecimal(step9MtTotalAddExpMother.Text);
-            decimal tempdad = Convert.ToDecimal(step9MtTotalAddExpFather.Text);
 
-
-            decimal payc = 0;
-            decimal payd = 0;
-
-            decimal totalequalparents = 0;
-            decimal totalkids = (decimal)totalchild;
-
-            totalequalparents = momequal + dadequal;
+            decimal totalequalparents = momequal + dadequal;
             if (nonParentCareTaker.Text == "")
             {
                 // Between two parents, each one pays their income percent of the other parent's
