@@ -29,8 +29,8 @@ namespace CalroTo
             // the rounded value, not the raw sum.
             step9MtAsoMother.Text = Math.Round(Convert.ToDecimal(step9MtAsoMother.Text), 2).ToString();
             step9MtAsoFather.Text = Math.Round(Convert.ToDecimal(step9MtAsoFather.Text), 2).ToString();
-            decimal addexpmom = Convert.ToDecimal(step9MtAsoMother.Text);
-            decimal addexpdad = Convert.ToDecimal(step9MtAsoFather.Text);
+            decimal asoMother = Convert.ToDecimal(step9MtAsoMother.Text);
+            decimal asoFather = Convert.ToDecimal(step9MtAsoFather.Text);
             decimal calcmodcsomom = 0;
             decimal calcmodcsodad = 0;
             // A parent who has means-tested income and is marked "X" in the ARP column adds
@@ -38,26 +38,26 @@ namespace CalroTo
             if (step9MeanTestedIncMother.Text.ToUpper() == "Y" && step9MtMotherArp.Text == "X"
                 && step9MeanTestedIncFather.Text.ToUpper() == "Y" && step9MtFatherArp.Text == "X")
             {
-                addexpmom = 0;
-                addexpdad = 0;
+                asoMother = 0;
+                asoFather = 0;
             }
             else if (step9MeanTestedIncMother.Text.ToUpper() == "Y" && step9MtMotherArp.Text == "X")
             {
-                addexpmom = 0;
+                asoMother = 0;
             }
             else if (step9MeanTestedIncFather.Text.ToUpper() == "Y" && step9MtFatherArp.Text == "X")
             {
-                addexpdad = 0;
+                asoFather = 0;
             }
             // The split-custody mark is checked on its own, after the ARP chain, so either mark on
             // its own can zero that parent's share.
             if (this.step9MeanTestedIncMother.Text.ToUpper() == "Y" && this.step9MtMotherSplit.Text == "X")
             {
-                addexpmom = 0;
+                asoMother = 0;
             }
             if (this.step9MeanTestedIncFather.Text.ToUpper() == "Y" && this.step9MtFatherSplit.Text == "X")
             {
-                addexpdad = 0;
+                asoFather = 0;
             }
             // With no non-parent caretaker, the two amounts are netted, and only the parent with
             // the larger amount gets a presumptive order. Example: 850 vs 300 gives the mother
@@ -65,9 +65,9 @@ namespace CalroTo
             if (nonParentCareTaker.Text == "")
             {
                 // On a tie, the mother branch runs and gets an order of 0.
-                if (addexpmom >= addexpdad)
+                if (asoMother >= asoFather)
                 {
-                    calcmodcsomom = decimal.Subtract(addexpmom, addexpdad);
+                    calcmodcsomom = decimal.Subtract(asoMother, asoFather);
                     // The amount is rounded to whole units first. The two-decimal rounding on the
                     // next line then only sets the display form.
                     calcmodcsomom = Math.Round(calcmodcsomom, 0, MidpointRounding.AwayFromZero);
@@ -75,7 +75,7 @@ namespace CalroTo
                 }
                 else
                 {
-                    calcmodcsodad = decimal.Subtract(addexpdad, addexpmom);
+                    calcmodcsodad = decimal.Subtract(asoFather, asoMother);
                     calcmodcsodad = Math.Round(calcmodcsodad, 0, MidpointRounding.AwayFromZero);
                     step9MtPcsoFather.Text = Math.Round(calcmodcsodad, 2, MidpointRounding.AwayFromZero).ToString();
                 }
@@ -84,8 +84,8 @@ namespace CalroTo
             {
                 // When a caretaker is present, nothing is netted and each parent owes their own
                 // amount, rounded to whole units.
-                calcmodcsomom = Math.Round(addexpmom, 0, MidpointRounding.AwayFromZero);
-                calcmodcsodad = Math.Round(addexpdad, 0, MidpointRounding.AwayFromZero);
+                calcmodcsomom = Math.Round(asoMother, 0, MidpointRounding.AwayFromZero);
+                calcmodcsodad = Math.Round(asoFather, 0, MidpointRounding.AwayFromZero);
                 step9MtPcsoMother.Text = Math.Round(calcmodcsomom, 2, MidpointRounding.AwayFromZero).ToString();
                 step9MtPcsoFather.Text = Math.Round(calcmodcsodad, 2, MidpointRounding.AwayFromZero).ToString();
             }
@@ -107,10 +107,10 @@ namespace CalroTo
             tempval = 0;
             // These are read from the text fields, so they may hold a value left from an earlier
             // run for the parent who was not written above.
-            decimal tempvalmom = Convert.ToDecimal(step9MtPcsoMother.Text);
-            decimal tempvaldad = Convert.ToDecimal(step9MtPcsoFather.Text);
-            decimal sigvarmaxmom = 0;
-            decimal sigvarmaxdad = 0;
+            decimal pcsoMother = Convert.ToDecimal(step9MtPcsoMother.Text);
+            decimal pcsoFather = Convert.ToDecimal(step9MtPcsoFather.Text);
+            decimal pcsoCapMother = 0;
+            decimal pcsoCapFather = 0;
             int momc = momchild;
             int dadc = dadchild;
             // When the father has exactly 182.5 days (equal time), the larger child count is
@@ -130,69 +130,69 @@ namespace CalroTo
 
             // The cap applies only to a parent with at least one child and income of at least
             // 10000. Example: 2 children with a PCSO of 3500 are capped at 3200. A PCSO of 3200 or
-            // less leaves sigvarmax at 0, meaning no cap.
+            // less leaves the cap at 0, meaning no cap.
             if ((momc != 0) && (momincometest >= 10000))
             {
-                if (momc == 1 && tempvalmom > 2100)
+                if (momc == 1 && pcsoMother > 2100)
                 {
-                    sigvarmaxmom = 2100;
+                    pcsoCapMother = 2100;
                 }
-                if (momc == 2 && tempvalmom > 3200)
+                if (momc == 2 && pcsoMother > 3200)
                 {
-                    sigvarmaxmom = 3200;
+                    pcsoCapMother = 3200;
                 }
-                if (momc == 3 && tempvalmom > 4100)
+                if (momc == 3 && pcsoMother > 4100)
                 {
-                    sigvarmaxmom = 4100;
+                    pcsoCapMother = 4100;
                 }
-                if (momc == 4 && tempvalmom > 4600)
+                if (momc == 4 && pcsoMother > 4600)
                 {
-                    sigvarmaxmom = 4600;
+                    pcsoCapMother = 4600;
                 }
-                if (momc >= 5 && tempvalmom > 5000)
+                if (momc >= 5 && pcsoMother > 5000)
                 {
-                    sigvarmaxmom = 5000;
+                    pcsoCapMother = 5000;
                 }
             }
             if ((dadc != 0) && (dadincometest >= 10000))
             {
-                if (dadc == 1 && tempvaldad > 2100)
+                if (dadc == 1 && pcsoFather > 2100)
                 {
-                    sigvarmaxdad = 2100;
+                    pcsoCapFather = 2100;
                 }
-                if (dadc == 2 && tempvaldad > 3200)
+                if (dadc == 2 && pcsoFather > 3200)
                 {
-                    sigvarmaxdad = 3200;
+                    pcsoCapFather = 3200;
                 }
-                if (dadc == 3 && tempvaldad > 4100)
+                if (dadc == 3 && pcsoFather > 4100)
                 {
-                    sigvarmaxdad = 4100;
+                    pcsoCapFather = 4100;
                 }
-                if (dadc == 4 && tempvaldad > 4600)
+                if (dadc == 4 && pcsoFather > 4600)
                 {
-                    sigvarmaxdad = 4600;
+                    pcsoCapFather = 4600;
                 }
-                if (dadc >= 5 && tempvaldad > 5000)
+                if (dadc >= 5 && pcsoFather > 5000)
                 {
-                    sigvarmaxdad = 5000;
+                    pcsoCapFather = 5000;
                 }
             }
 
             // The cap is compared with the rounded amount from the netting step, not with the PCSO
             // text read above.
-            if (sigvarmaxmom != 0)
+            if (pcsoCapMother != 0)
             {
-                if (calcmodcsomom > sigvarmaxmom)
+                if (calcmodcsomom > pcsoCapMother)
                 {
-                    calcmodcsomom = sigvarmaxmom;
+                    calcmodcsomom = pcsoCapMother;
                     step9MtPcsoMother.Text = calcmodcsomom.ToString();
                 }
             }
-            if (sigvarmaxdad != 0)
+            if (pcsoCapFather != 0)
             {
-                if (calcmodcsodad > sigvarmaxdad)
+                if (calcmodcsodad > pcsoCapFather)
                 {
-                    calcmodcsodad = sigvarmaxdad;
+                    calcmodcsodad = pcsoCapFather;
                     step9MtPcsoFather.Text = calcmodcsodad.ToString();
                 }
             }
@@ -208,30 +208,30 @@ namespace CalroTo
         {
             decimal adjpaymentmother = 0;
             decimal adjpaymentfather = 0;
-            decimal momprp;
-            decimal dadprp;
+            decimal deviationMother;
+            decimal deviationFather;
             // A deviation that is not numeric counts as zero.
             if (validateNumeric(step9MtDevMother.Text))
             {
-                momprp = Convert.ToDecimal(step9MtDevMother.Text);
+                deviationMother = Convert.ToDecimal(step9MtDevMother.Text);
             }
             else
             {
-                momprp = 0;
+                deviationMother = 0;
             }
             if (validateNumeric(step9MtDevFather.Text))
             {
-                dadprp = Convert.ToDecimal(step9MtDevFather.Text);
+                deviationFather = Convert.ToDecimal(step9MtDevFather.Text);
             }
             else
             {
-                dadprp = 0;
+                deviationFather = 0;
             }
             decimal calcmodcsomom, calcmodcsodad;
             // The "Mod" fields hold the existing order amount that the variance is measured
             // against.
-            decimal momincome = Convert.ToDecimal(step9MtModMother.Text);
-            decimal dadincome = Convert.ToDecimal(step9MtModFather.Text);
+            decimal currentOrderMother = Convert.ToDecimal(step9MtModMother.Text);
+            decimal currentOrderFather = Convert.ToDecimal(step9MtModFather.Text);
 
             decimal sigvarmom = 0;
             decimal sigvardad = 0;
@@ -268,7 +268,7 @@ namespace CalroTo
             calcmodcsodad = Convert.ToDecimal(step9MtPcsoFather.Text);
             // A parent with no existing order (0) skips the test. Both variances then stay 0, so
             // the check below keeps the new PCSO.
-            if (momincome != 0)
+            if (currentOrderMother != 0)
             {
                 // Any low-income-provider text other than empty or "N" halves the threshold to
                 // 7.5%. Example: an order of 1000 gives a threshold of 150, or 75 for a low-income
@@ -277,7 +277,7 @@ namespace CalroTo
                 {
                     sigvarmompercent = 0.075M;
                 }
-                sigvarmom = decimal.Multiply(momincome, sigvarmompercent);
+                sigvarmom = decimal.Multiply(currentOrderMother, sigvarmompercent);
                 step9MtSigvarMother.Text = Math.Round(sigvarmom, 2).ToString();
 
                 // For a flat-percent order, the variance is measured with shareA/shareB instead of
@@ -287,37 +287,37 @@ namespace CalroTo
                     calcmodcsomom = shareA;
                 }
                 // This is the absolute difference between the existing and the new amount.
-                if (calcmodcsomom <= momincome)
+                if (calcmodcsomom <= currentOrderMother)
                 {
-                    momactvar = decimal.Subtract(momincome, calcmodcsomom);
+                    momactvar = decimal.Subtract(currentOrderMother, calcmodcsomom);
                 }
                 else
                 {
-                    momactvar = decimal.Subtract(calcmodcsomom, momincome);
+                    momactvar = decimal.Subtract(calcmodcsomom, currentOrderMother);
                 }
                 step9MtActvarMother.Text = Math.Round(momactvar, 2).ToString("0.00");
 
             }
-            if (dadincome != 0)
+            if (currentOrderFather != 0)
             {
                 if (step7LowIncomeProvider.Text != "" && step7LowIncomeProvider.Text.ToUpper() != "N")
                 {
                     sigvardadpercent = 0.075M;
                 }
-                sigvardad = decimal.Multiply(dadincome, sigvardadpercent);
+                sigvardad = decimal.Multiply(currentOrderFather, sigvardadpercent);
                 step9MtSigvarFather.Text = Math.Round(sigvardad, 2).ToString();
 
                 if (step7FlatPercentOrder.Text != "" && step7FlatPercentOrder.Text.ToUpper() != "N")
                 {
                     calcmodcsodad = shareB;
                 }
-                if (calcmodcsodad <= dadincome)
+                if (calcmodcsodad <= currentOrderFather)
                 {
-                    dadactvar = decimal.Subtract(dadincome, calcmodcsodad);
+                    dadactvar = decimal.Subtract(currentOrderFather, calcmodcsodad);
                 }
                 else
                 {
-                    dadactvar = decimal.Subtract(calcmodcsodad, dadincome);
+                    dadactvar = decimal.Subtract(calcmodcsodad, currentOrderFather);
                 }
                 step9MtActvarFather.Text = Math.Round(dadactvar, 2).ToString("0.00");
             }
@@ -333,7 +333,7 @@ namespace CalroTo
             }
             else
             {
-                calcmodcsomom = momincome;
+                calcmodcsomom = currentOrderMother;
             }
             if (dadactvar >= sigvardad)
             {
@@ -341,10 +341,10 @@ namespace CalroTo
             }
             else
             {
-                calcmodcsodad = dadincome;
+                calcmodcsodad = currentOrderFather;
             }
-            adjpaymentmother = calcmodcsomom + momprp;
-            adjpaymentfather = calcmodcsodad + dadprp;
+            adjpaymentmother = calcmodcsomom + deviationMother;
+            adjpaymentfather = calcmodcsodad + deviationFather;
 
             // A negative total for one parent is added to the other's, and the first is set to 0.
             // Example: mother -50 and father 300 give mother 0 and father 350. The mother is
@@ -365,13 +365,13 @@ namespace CalroTo
             step9MtFcsoFather.Text = adjpaymentfather.ToString();
             step9MtFcsoFather.Text = Math.Round(Convert.ToDecimal(step9MtFcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString();
 
-            decimal cashassista = Convert.ToDecimal(step9MtMotherBenefit.Text);
-            decimal cashassistd = Convert.ToDecimal(step9MtFatherBenefit.Text);
+            decimal benefitMother = Convert.ToDecimal(step9MtMotherBenefit.Text);
+            decimal benefitFather = Convert.ToDecimal(step9MtFatherBenefit.Text);
             // Benefits are credited only against a positive order. The result never drops below
             // zero.
             if (adjpaymentmother > 0)
             {
-                step9MtFinalcsoMother.Text = decimal.Subtract(Convert.ToDecimal(step9MtFcsoMother.Text), cashassista).ToString();
+                step9MtFinalcsoMother.Text = decimal.Subtract(Convert.ToDecimal(step9MtFcsoMother.Text), benefitMother).ToString();
                 step9MtFinalcsoMother.Text = Math.Round(Convert.ToDecimal(step9MtFinalcsoMother.Text), 2, MidpointRounding.AwayFromZero).ToString();
                 if (Convert.ToDecimal(step9MtFinalcsoMother.Text) < 0)
                 {
@@ -384,7 +384,7 @@ namespace CalroTo
             }
             if (adjpaymentfather > 0)
             {
-                step9MtFinalcsoFather.Text = decimal.Subtract(Convert.ToDecimal(step9MtFcsoFather.Text), cashassistd).ToString();
+                step9MtFinalcsoFather.Text = decimal.Subtract(Convert.ToDecimal(step9MtFcsoFather.Text), benefitFather).ToString();
                 step9MtFinalcsoFather.Text = Math.Round(Convert.ToDecimal(step9MtFinalcsoFather.Text), 2, MidpointRounding.AwayFromZero).ToString();
                 if (Convert.ToDecimal(step9MtFinalcsoFather.Text) < 0)
                 {

@@ -23,9 +23,9 @@ namespace CalroTo
         {
             
             #region variable assignment
-            string ncte = nonParentCareTaker.Text;
-            string mo = mother.Text;
-            string f = father.Text;
+            string careTakerName = nonParentCareTaker.Text;
+            string motherName = mother.Text;
+            string fatherName = father.Text;
 
             
             string momprop = "";
@@ -33,8 +33,8 @@ namespace CalroTo
             string fatherprop = "";
             string motherarp = "";
             string fatherarp = "";
-            string split1 = "";
-            string split2 = "";
+            string motherSplit = "";
+            string fatherSplit = "";
 
             // The three arrays are read by the same index, so position n in mom, dad and care must
             // always describe the same child.
@@ -47,11 +47,11 @@ namespace CalroTo
             // With a non-parent caretaker, the caretaker takes the primary role and each parent
             // with a name entered gets the alternate role; day totals are gathered per parent
             // instead of by who has less time.
-            if (ncte != "")
+            if (careTakerName != "")
             {
                 caretakerprop = "X";
-                if (mo != "") { motherarp = "X"; }
-                if (f != "") { fatherarp = "X"; }
+                if (motherName != "") { motherarp = "X"; }
+                if (fatherName != "") { fatherarp = "X"; }
                 for (int cw = 0; cw < care.Length; cw++)
                 {
                     // A child counts toward totalchild when it has any caretaker entry, whatever
@@ -121,13 +121,13 @@ namespace CalroTo
                 }
             }
 
-            if (ncte == "")
+            if (careTakerName == "")
             {
                 if (momchild > 0 && dadchild > 0)
                 {
                     // This test is always true inside the outer check, so a split between the
                     // parents always sets both split markers and the else branch is never reached.
-                    if (dadchild > 0) { split1 = "X"; split2 = "X"; }
+                    if (dadchild > 0) { motherSplit = "X"; fatherSplit = "X"; }
                     else { fatherprop = "X"; motherarp = "X"; }
                 }
                 else
@@ -142,7 +142,7 @@ namespace CalroTo
             // Equal-time children added no days in the loops, so 182.5 days per such child are
             // added back to the alternate parent's total here. For example, dadequal = 2 adds 365
             // to daddays.
-            if ((momprop == "X" || split1 == "X") && (dadequal != 0 || momequal != 0)) { daddays += 182.5M * dadequal; }
+            if ((momprop == "X" || motherSplit == "X") && (dadequal != 0 || momequal != 0)) { daddays += 182.5M * dadequal; }
             if (fatherprop == "X" && (dadequal != 0 || momequal != 0)) { momdays += 182.5M * momequal; }
 
             step9MtMotherPrp.Text = momprop;
@@ -150,15 +150,15 @@ namespace CalroTo
             step9MtFatherPrp.Text = fatherprop;
             step9MtMotherArp.Text = motherarp;
             step9MtFatherArp.Text = fatherarp;
-            step9MtMotherSplit.Text = split1;
-            step9MtFatherSplit.Text = split2;
+            step9MtMotherSplit.Text = motherSplit;
+            step9MtFatherSplit.Text = fatherSplit;
             step9McMotherPrp.Text = momprop;
             step9McCareTakerPrp.Text = caretakerprop;
             step9McFatherPrp.Text = fatherprop;
             step9McMotherArp.Text = motherarp;
             step9McFatherArp.Text = fatherarp;
-            step9McMotherSplit.Text = split1;
-            step9McFatherSplit.Text = split2;
+            step9McMotherSplit.Text = motherSplit;
+            step9McFatherSplit.Text = fatherSplit;
             step9MtMotherAvgDays.Text = momdays.ToString();
             step9MtFatherAvgDays.Text = daddays.ToString();
 
@@ -599,28 +599,28 @@ namespace CalroTo
             if (step9MtNotInHomeCreditMother.Text != "")
             { allowanceMother = Convert.ToDecimal(step9MtNotInHomeCreditMother.Text); }
             else { allowanceMother = 0m; }
-            decimal daycareMother = Convert.ToDecimal(step5Mdms.Text);
+            decimal paidSupportMother = Convert.ToDecimal(step5Mdms.Text);
             //set and round the value of NIH Credit for Father for calculations
             step9MtNotInHomeCreditFather.Text = Math.Round(Convert.ToDecimal(step9MtNotInHomeCreditFather.Text), 2).ToString();
             step9McNihAllowableCreditMother.Text = Math.Round(Convert.ToDecimal(step9McNihAllowableCreditMother.Text), 2).ToString("0.00");
             step5Fdms.Text = Math.Round(Convert.ToDecimal(step5Fdms.Text), 2).ToString();
             decimal allowanceFather = Convert.ToDecimal(step9MtNotInHomeCreditFather.Text);
-            decimal daycareFather = Convert.ToDecimal(step5Fdms.Text);
+            decimal paidSupportFather = Convert.ToDecimal(step5Fdms.Text);
 
-            // The not-in-home credit is capped at the child care actually paid. When the allowance
-            // is equal or larger, the paid amount is used. For example, an allowance of 300.00
-            // with 250.00 paid gives 250.00.
-            if (allowanceMother >= daycareMother)
+            // The not-in-home credit is capped at the documented support actually paid. When the
+            // allowance is equal or larger, the paid amount is used. For example, an allowance of
+            // 300.00 with 250.00 paid gives 250.00.
+            if (allowanceMother >= paidSupportMother)
             {
-                tempval = Math.Round(daycareMother, 2);
+                tempval = Math.Round(paidSupportMother, 2);
                 step9McNihAllowableCreditMother.Text = tempval.ToString("0.00");
                 step9MtNotInHomeCreditMother.Text = tempval.ToString("0.00");
 
             }
-            if (allowanceFather >= daycareFather)
+            if (allowanceFather >= paidSupportFather)
             {
 
-                tempval = Math.Round(daycareFather, 2);
+                tempval = Math.Round(paidSupportFather, 2);
 
                 step9McNihAllowableCreditFather.Text = tempval.ToString("0.00");
                 step9MtNotInHomeCreditFather.Text = tempval.ToString("0.00");

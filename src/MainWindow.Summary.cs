@@ -15,16 +15,16 @@ namespace CalroTo
         /// source box is empty or not numeric. The only exceptions are the boxes tested against ""
         /// further down, and those tests come after their first conversion.
         /// </summary>
-        private void fillsummary(decimal totalchild, decimal momequal, decimal dadequal, decimal daysA, decimal daysB)
+        private void fillsummary(decimal totalchild, decimal momequal, decimal dadequal, decimal daysMother, decimal daysFather)
         {
             step9MsCaseid.Text = tcsesCaseNum.Text;
             step9MsDocketNum.Text = docketNum.Text;
             string strDate = DateTime.Now.ToString("MM/dd/yyyy");
             step9MsSumDate.Text = strDate;
             step9MsNumOfChildren.Text = totalchild.ToString();
-            // num1 is the number of equal-time children. The combination-parenting test below
-            // compares it with totalchild.
-            decimal num1 = momequal + dadequal;
+            // equalTimeChildren is the number of equal-time children. The combination-parenting
+            // test below compares it with totalchild.
+            decimal equalTimeChildren = momequal + dadequal;
             // Standard parenting is the default. The two checks below can only override it, and
             // because the combination check runs second it wins over split when both hold.
             step9MsParentType.Text = "ST  -  STANDARD PARENTING";
@@ -34,10 +34,10 @@ namespace CalroTo
             if (momequal == 0 && dadequal == 0 && momchild > 0 && dadchild > 0 && step9MtCareTakerPrp.Text != "X")
                 step9MsParentType.Text = "SP  -  SPLIT PARENTING";
 
-            // Combination parenting applies when any equal-time count is positive but num1 does
-            // not reach totalchild. For example, momequal 0 + dadequal 1 against totalchild 3
-            // gives combination.
-            if ((momequal > 0 || dadequal > 0) && num1 != totalchild)
+            // Combination parenting applies when any equal-time count is positive but
+            // equalTimeChildren does not reach totalchild. For example, momequal 0 + dadequal 1
+            // against totalchild 3 gives combination.
+            if ((momequal > 0 || dadequal > 0) && equalTimeChildren != totalchild)
                 step9MsParentType.Text = "CO  -  COMBINATION PARENTING";
 
             step9MsPiMother.Text = step9PercentShareIncMother.Text + "%";
@@ -53,21 +53,21 @@ namespace CalroTo
             // An exact half-year of 182.5 days is shown as is, so 182.5 is not rounded to 182 by
             // banker's rounding. Any other day count is rounded to a whole number, so 182.6
             // becomes 183.
-            if (daysA != 182.5M)
+            if (daysMother != 182.5M)
             {
-                step9MsSumDaysMother.Text = Math.Round(daysA).ToString();
+                step9MsSumDaysMother.Text = Math.Round(daysMother).ToString();
             }
             else
             {
-                step9MsSumDaysMother.Text = daysA.ToString();
+                step9MsSumDaysMother.Text = daysMother.ToString();
             }
-            if (daysB != 182.5M)
+            if (daysFather != 182.5M)
             {
-                step9MsSumDaysFather.Text = Math.Round(daysB).ToString();
+                step9MsSumDaysFather.Text = Math.Round(daysFather).ToString();
             }
             else
             {
-                step9MsSumDaysFather.Text = daysB.ToString();
+                step9MsSumDaysFather.Text = daysFather.ToString();
             }
             // Math.Round without a MidpointRounding argument rounds to even, so 10.125 shows as
             // 10.12. The support obligations below pass AwayFromZero instead and would show 10.13.
@@ -191,8 +191,9 @@ namespace CalroTo
                 }
             }
             // Each step's children are held in ten fixed slots. Names and the values paired with
-            // them share an index, so str1[i] goes with str2[i], str3[i] with str4[i], and so on.
-            string[] str1 = new string[10]
+            // them share an index, so orderChildren[i] goes with orderBirthDates[i],
+            // motherInHomeChildren[i] with motherInHomeBirthDates[i], and so on.
+            string[] orderChildren = new string[10]
          {
         step2Ch1.Text,
         step2Ch2.Text,
@@ -205,7 +206,7 @@ namespace CalroTo
         step2Ch9.Text,
         step2Ch10.Text
          };
-            string[] str2 = new string[10]
+            string[] orderBirthDates = new string[10]
             {
         step2D1.Text,
         step2D2.Text,
@@ -218,7 +219,7 @@ namespace CalroTo
         step2D9.Text,
         step2D10.Text
             };
-            string[] str3 = new string[10]
+            string[] motherInHomeChildren = new string[10]
             {
         step4ChM1.Text,
         step4ChM2.Text,
@@ -231,7 +232,7 @@ namespace CalroTo
         step4ChM9.Text,
         step4ChM10.Text
             };
-            string[] str4 = new string[10]
+            string[] motherInHomeBirthDates = new string[10]
             {
         step4DM1.Text,
         step4DM2.Text,
@@ -244,7 +245,7 @@ namespace CalroTo
         step4DM9.Text,
         step4DM10.Text
             };
-            string[] str5 = new string[10]
+            string[] fatherInHomeChildren = new string[10]
             {
         step4ChF1.Text,
         step4ChF2.Text,
@@ -257,7 +258,7 @@ namespace CalroTo
         step4ChF9.Text,
         step4ChF10.Text
             };
-            string[] str6 = new string[10]
+            string[] fatherInHomeBirthDates = new string[10]
             {
         step4DF1.Text,
         step4DF2.Text,
@@ -270,7 +271,7 @@ namespace CalroTo
         step4DF9.Text,
         step4DF10.Text
             };
-            string[] str7 = new string[10]
+            string[] motherOutsideChildren = new string[10]
             {
         step5ChM1.Text,
         step5ChM2.Text,
@@ -283,7 +284,7 @@ namespace CalroTo
         step5ChM9.Text,
         step5ChM10.Text
             };
-            string[] str8 = new string[10]
+            string[] motherOutsideBirthDates = new string[10]
             {
         step5DM1.Text,
         step5DM2.Text,
@@ -296,7 +297,7 @@ namespace CalroTo
         step5DM9.Text,
         step5DM10.Text
             };
-            string[] str9 = new string[10]
+            string[] fatherOutsideChildren = new string[10]
             {
         step5ChF1.Text,
         step5ChF2.Text,
@@ -309,7 +310,7 @@ namespace CalroTo
         step5ChF9.Text,
         step5ChF10.Text
             };
-            string[] str10 = new string[10]
+            string[] fatherOutsideBirthDates = new string[10]
             {
         step5DF1.Text,
         step5DF2.Text,
@@ -433,76 +434,76 @@ namespace CalroTo
             // index1 is the last row filled and starts at -1. Every non-blank name takes the next
             // row, so blank slots leave no gaps between children.
             int index1 = -1;
-            for (int index2 = 0; index2 < str1.Length; ++index2)
+            for (int index2 = 0; index2 < orderChildren.Length; ++index2)
             {
-                if (str1[index2] != "")
+                if (orderChildren[index2] != "")
                 {
                     ++index1;
                     // The first list is marked "O". The later lists are marked "C", and their rows
                     // carry a Y or N flag followed by ARP or PRP.
-                    strArray1[index1] = "     O                " + str1[index2];
-                    strArray2[index1] = str2[index2];
+                    strArray1[index1] = "     O                " + orderChildren[index2];
+                    strArray2[index1] = orderBirthDates[index2];
                 }
             }
-            for (int index2 = 0; index2 < str3.Length; ++index2)
+            for (int index2 = 0; index2 < motherInHomeChildren.Length; ++index2)
             {
-                if (str3[index2] != "")
+                if (motherInHomeChildren[index2] != "")
                 {
                     ++index1;
-                    strArray1[index1] = "     C                " + str3[index2];
-                    string str11 = str4[index2];
+                    strArray1[index1] = "     C                " + motherInHomeChildren[index2];
+                    string detail = motherInHomeBirthDates[index2];
                     // && binds tighter than ||. The test reads as ARP marked, or split marked
                     // together with a positive fcso. Only in that case is the later
                     // Convert.ToDecimal reached.
                     if (step9MtMotherArp.Text == "X" || step9MtMotherSplit.Text == "X" && Convert.ToDecimal(step9MtFcsoMother.Text) > 0)
-                        str11 += "                           Y                                            ARP";
+                        detail += "                           Y                                            ARP";
                     else
-                        str11 += "                           Y                                            PRP";
-                    strArray2[index1] = str11;
+                        detail += "                           Y                                            PRP";
+                    strArray2[index1] = detail;
                 }
             }
-            for (int index2 = 0; index2 < str5.Length; ++index2)
+            for (int index2 = 0; index2 < fatherInHomeChildren.Length; ++index2)
             {
-                if (str5[index2] != "")
+                if (fatherInHomeChildren[index2] != "")
                 {
                     ++index1;
-                    strArray1[index1] = "     C                " + str5[index2];
-                    string str12 = str6[index2];
+                    strArray1[index1] = "     C                " + fatherInHomeChildren[index2];
+                    string detail = fatherInHomeBirthDates[index2];
                     if (step9MtFatherArp.Text == "X" || step9MtFatherSplit.Text == "X" && Convert.ToDecimal(step9MtFcsoFather.Text) > 0)
-                        str12 += "                           Y                                            ARP";
+                        detail += "                           Y                                            ARP";
                     else
-                        str12 += "                           Y                                            PRP";
-                    strArray2[index1] = str12;
+                        detail += "                           Y                                            PRP";
+                    strArray2[index1] = detail;
                 }
             }
             // The step 5 lists repeat the step 4 pattern with "N" in place of "Y". All four lists
             // share the same running index1.
-            for (int index2 = 0; index2 < str7.Length; ++index2)
+            for (int index2 = 0; index2 < motherOutsideChildren.Length; ++index2)
             {
-                if (str7[index2] != "")
+                if (motherOutsideChildren[index2] != "")
                 {
                     ++index1;
-                    strArray1[index1] = "     C                " + str7[index2];
-                    string str11 = str8[index2];
+                    strArray1[index1] = "     C                " + motherOutsideChildren[index2];
+                    string detail = motherOutsideBirthDates[index2];
                     if (step9MtMotherArp.Text == "X" || step9MtMotherSplit.Text == "X" && Convert.ToDecimal(step9MtFcsoMother.Text) > 0)
-                        str11 += "                           N                                            ARP";
+                        detail += "                           N                                            ARP";
                     else
-                        str11 += "                           N                                            PRP";
-                    strArray2[index1] = str11;
+                        detail += "                           N                                            PRP";
+                    strArray2[index1] = detail;
                 }
             }
-            for (int index2 = 0; index2 < str9.Length; ++index2)
+            for (int index2 = 0; index2 < fatherOutsideChildren.Length; ++index2)
             {
-                if (str9[index2] != "")
+                if (fatherOutsideChildren[index2] != "")
                 {
                     ++index1;
-                    strArray1[index1] = "     C                " + str9[index2];
-                    string str11 = str10[index2];
+                    strArray1[index1] = "     C                " + fatherOutsideChildren[index2];
+                    string detail = fatherOutsideBirthDates[index2];
                     if (step9MtFatherArp.Text == "X" || step9MtFatherSplit.Text == "X" && Convert.ToDecimal(step9MtFcsoFather.Text) > 0)
-                        str11 += "                           N                                            ARP";
+                        detail += "                           N                                            ARP";
                     else
-                        str11 += "                           N                                            PRP";
-                    strArray2[index1] = str11;
+                        detail += "                           N                                            PRP";
+                    strArray2[index1] = detail;
                 }
             }
             // Rows are copied in order into the fifty name labels and then the fifty detail
@@ -642,41 +643,41 @@ namespace CalroTo
         /// maxIncome times the column's rate, plus the column's base amount, rounded half away from
         /// zero. For column 2 with 1000 over the maximum: 1000 × 0.0722 + 2803 = 2875.20.
         /// </summary>
-        private decimal highincome(int colval, decimal findval)
+        private decimal highincome(int colval, decimal income)
         {
-            // If findval is below maxIncome, num1 is negative and the result falls below the
+            // If income is below maxIncome, excess is negative and the result falls below the
             // column's base amount.
-            decimal num1 = findval - maxIncome;
-            decimal num2 = 0m;
-            decimal num3 = 0m;
+            decimal excess = income - maxIncome;
+            decimal rate = 0m;
+            decimal baseAmount = 0m;
             // Only columns 1 to 5 are defined. Any other colval leaves both the rate and the base
             // at zero, so the result is 0.
             if (colval == 1)
             {
-                num2 = 0.0681m;
-                num3 = 2231m;
+                rate = 0.0681m;
+                baseAmount = 2231m;
             }
             if (colval == 2)
             {
-                num2 = 0.0722m;
-                num3 = 2803m;
+                rate = 0.0722m;
+                baseAmount = 2803m;
             }
             if (colval == 3)
             {
-                num2 = 0.0777m;
-                num3 = 2954m;
+                rate = 0.0777m;
+                baseAmount = 2954m;
             }
             if (colval == 4)
             {
-                num2 = 0.0805m;
-                num3 = 3294m;
+                rate = 0.0805m;
+                baseAmount = 3294m;
             }
             if (colval == 5)
             {
-                num2 = 0.0866m;
-                num3 = 3624m;
+                rate = 0.0866m;
+                baseAmount = 3624m;
             }
-            return Math.Round(num1 * num2 + num3, 2, MidpointRounding.AwayFromZero);
+            return Math.Round(excess * rate + baseAmount, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -686,41 +687,41 @@ namespace CalroTo
         /// </summary>
         private decimal hiincome()
         {
-            decimal num1 = 0m;
+            decimal excess = 0m;
             if (findit == "A")
-                num1 = Convert.ToDecimal(step9McGrossIncomeMother.Text) - maxIncome;
+                excess = Convert.ToDecimal(step9McGrossIncomeMother.Text) - maxIncome;
 
             if (findit == "B")
-                num1 = Convert.ToDecimal(step9McGrossIncomeFather.Text) - maxIncome;
+                excess = Convert.ToDecimal(step9McGrossIncomeFather.Text) - maxIncome;
 
-            decimal num3 = 0m;
-            int num4 = 0;
+            decimal rate = 0m;
+            int baseAmount = 0;
             if (tempfind == 1)
             {
-                num3 = 0.0681m;
-                num4 = 2231;
+                rate = 0.0681m;
+                baseAmount = 2231;
             }
             if (tempfind == 2)
             {
-                num3 = 0.0722m;
-                num4 = 2803;
+                rate = 0.0722m;
+                baseAmount = 2803;
             }
             if (tempfind == 3)
             {
-                num3 = 0.0777m;
-                num4 = 2954;
+                rate = 0.0777m;
+                baseAmount = 2954;
             }
             if (tempfind == 4)
             {
-                num3 = 0.0805m;
-                num4 = 3294;
+                rate = 0.0805m;
+                baseAmount = 3294;
             }
             if (tempfind == 5)
             {
-                num3 = 0.0866m;
-                num4 = 3624;
+                rate = 0.0866m;
+                baseAmount = 3624;
             }
-            return Math.Round(num1 * num3 + num4, 2, MidpointRounding.AwayFromZero);
+            return Math.Round(excess * rate + baseAmount, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -730,76 +731,76 @@ namespace CalroTo
         /// </summary>
         private double credcap()
         {
-            decimal num1 = Convert.ToDecimal(step9MtInHomeCreditMother.Text);
-            decimal num2 = Convert.ToDecimal(step9MtInHomeCreditFather.Text);
-            decimal num3 = Convert.ToDecimal(step9MtNotInHomeCreditMother.Text);
-            decimal num4 = Convert.ToDecimal(step9MtNotInHomeCreditFather.Text);
-            double num5 = 0.0;
-            decimal num6 = Convert.ToDecimal(step9McGrossIncomeMother.Text);
-            decimal num7 = Convert.ToDecimal(step9McGrossIncomeFather.Text);
+            decimal inHomeCreditMother = Convert.ToDecimal(step9MtInHomeCreditMother.Text);
+            decimal inHomeCreditFather = Convert.ToDecimal(step9MtInHomeCreditFather.Text);
+            decimal notInHomeCreditMother = Convert.ToDecimal(step9MtNotInHomeCreditMother.Text);
+            decimal notInHomeCreditFather = Convert.ToDecimal(step9MtNotInHomeCreditFather.Text);
+            double cap = 0.0;
+            decimal grossIncomeMother = Convert.ToDecimal(step9McGrossIncomeMother.Text);
+            decimal grossIncomeFather = Convert.ToDecimal(step9McGrossIncomeFather.Text);
             // All four credit boxes and both income boxes are converted before any test, so each
             // one must be numeric even when only one of them is used.
-            if (findit == "A" && num6 > 10000m)
+            if (findit == "A" && grossIncomeMother > 10000m)
             {
                 if (amttemp == "IH")
                 {
                     // Each threshold is 75% of its cap, for example 1575 = 0.75 × 2100 and 3750 =
                     // 0.75 × 5000. A credit at or above the threshold gets the full cap.
-                    if (tempfind == 1 && num1 >= 1575m)
-                        num5 = 2100.0;
-                    if (tempfind == 2 && num1 >= 2400m)
-                        num5 = 3200.0;
-                    if (tempfind == 3 && num1 >= 3075m)
-                        num5 = 4100.0;
-                    if (tempfind == 4 && num1 >= 3450m)
-                        num5 = 4600.0;
-                    if (tempfind == 5 && num1 >= 3750m)
-                        num5 = 5000.0;
+                    if (tempfind == 1 && inHomeCreditMother >= 1575m)
+                        cap = 2100.0;
+                    if (tempfind == 2 && inHomeCreditMother >= 2400m)
+                        cap = 3200.0;
+                    if (tempfind == 3 && inHomeCreditMother >= 3075m)
+                        cap = 4100.0;
+                    if (tempfind == 4 && inHomeCreditMother >= 3450m)
+                        cap = 4600.0;
+                    if (tempfind == 5 && inHomeCreditMother >= 3750m)
+                        cap = 5000.0;
                 }
                 if (amttemp == "NIH")
                 {
-                    if (tempfind == 1 && num3 >= 1575m)
-                        num5 = 2100.0;
-                    if (tempfind == 2 && num3 >= 2400m)
-                        num5 = 3200.0;
-                    if (tempfind == 3 && num3 >= 3075m)
-                        num5 = 4100.0;
-                    if (tempfind == 4 && num3 >= 3450m)
-                        num5 = 4600.0;
-                    if (tempfind == 5 && num3 >= 3750m)
-                        num5 = 5000.0;
+                    if (tempfind == 1 && notInHomeCreditMother >= 1575m)
+                        cap = 2100.0;
+                    if (tempfind == 2 && notInHomeCreditMother >= 2400m)
+                        cap = 3200.0;
+                    if (tempfind == 3 && notInHomeCreditMother >= 3075m)
+                        cap = 4100.0;
+                    if (tempfind == 4 && notInHomeCreditMother >= 3450m)
+                        cap = 4600.0;
+                    if (tempfind == 5 && notInHomeCreditMother >= 3750m)
+                        cap = 5000.0;
                 }
             }
-            if (findit == "B" && num7 > 10000m)
+            if (findit == "B" && grossIncomeFather > 10000m)
             {
                 if (amttemp == "IH")
                 {
-                    if (tempfind == 1 && num2 >= 1575m)
-                        num5 = 2100.0;
-                    if (tempfind == 2 && num2 >= 2400m)
-                        num5 = 3200.0;
-                    if (tempfind == 3 && num2 >= 3075m)
-                        num5 = 4100.0;
-                    if (tempfind == 4 && num2 >= 3450m)
-                        num5 = 4600.0;
-                    if (tempfind == 5 && num2 >= 3750m)
-                        num5 = 5000.0;
+                    if (tempfind == 1 && inHomeCreditFather >= 1575m)
+                        cap = 2100.0;
+                    if (tempfind == 2 && inHomeCreditFather >= 2400m)
+                        cap = 3200.0;
+                    if (tempfind == 3 && inHomeCreditFather >= 3075m)
+                        cap = 4100.0;
+                    if (tempfind == 4 && inHomeCreditFather >= 3450m)
+                        cap = 4600.0;
+                    if (tempfind == 5 && inHomeCreditFather >= 3750m)
+                        cap = 5000.0;
                 }
                 if (amttemp == "NIH")
                 {
-                    if (tempfind == 1 && num4 >= 1575m)
-                        num5 = 2100.0;
-                    if (tempfind == 2 && num4 >= 2400m)
-                        num5 = 3200.0;
-                    if (tempfind == 3 && num4 >= 3075m)
-                        num5 = 4100.0;
-                    if (tempfind == 4 && num4 >= 3450m)
-                        num5 = 4600.0;
-                    if (tempfind == 5 && num4 >= 3750m)
-                        num5 = 5000.0;
+                    if (tempfind == 1 && notInHomeCreditFather >= 1575m)
+                        cap = 2100.0;
+                    if (tempfind == 2 && notInHomeCreditFather >= 2400m)
+                        cap = 3200.0;
+                    if (tempfind == 3 && notInHomeCreditFather >= 3075m)
+                        cap = 4100.0;
+                    if (tempfind == 4 && notInHomeCreditFather >= 3450m)
+                        cap = 4600.0;
+                    if (tempfind == 5 && notInHomeCreditFather >= 3750m)
+                        cap = 5000.0;
                 }
             }
-            return num5;
+            return cap;
         }
     }
 }

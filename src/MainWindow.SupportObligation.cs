@@ -365,7 +365,7 @@ namespace CalroTo
             step9MtbcsoMother.Text = Math.Round(bcsoa, 2).ToString();
             step9MtbcsoFather.Text = Math.Round(bcsob, 2).ToString();
             step9MtbcsoCaretaker.Text = Math.Round(bcsoc, 2).ToString();
-            decimal payforB = 0;
+            decimal motherOwedBcso = 0;
             decimal percentA = Convert.ToDecimal(step9PercentShareIncMother.Text);
             decimal percentB = Convert.ToDecimal(step9PercentShareIncFather.Text);
             if (step9MtMotherPrp.Text == "X")
@@ -406,9 +406,9 @@ namespace CalroTo
                 step9MtsbcsoFather.Text = Math.Round(shareB, 2).ToString();
             }
 
-            decimal payforC = 0;
-            decimal payforE = 0;
-            decimal payforF = 0;
+            decimal fatherOwedBcso = 0;
+            decimal motherOwedShare = 0;
+            decimal fatherOwedShare = 0;
 
 
             // The values are read back from the boxes so the figures used are the rounded ones.
@@ -417,28 +417,29 @@ namespace CalroTo
             bcsoc = Convert.ToDecimal(step9MtbcsoCaretaker.Text);
             if (bcsoa > 0)
             {
-                payforC = bcsoa;
-                payforF = shareB;
+                fatherOwedBcso = bcsoa;
+                fatherOwedShare = shareB;
             }
-            // payforB and payforE hold the father-primary BCSO and the mother's share; payforC and
-            // payforF hold the mother-primary BCSO and the father's share. A caretaker fills the
-            // slot of whichever parent is named, and the caretaker is handled last, so it wins.
+            // motherOwedBcso and motherOwedShare hold the father-primary BCSO and the mother's
+            // share; fatherOwedBcso and fatherOwedShare hold the mother-primary BCSO and the
+            // father's share. A caretaker fills the slot of whichever parent is named, and the
+            // caretaker is handled last, so it wins.
             if (bcsob > 0)
             {
-                payforB = bcsob;
-                payforE = shareA;
+                motherOwedBcso = bcsob;
+                motherOwedShare = shareA;
             }
             if (bcsoc > 0)
             {
                 if (mother.Text != "")
                 {
-                    payforB = bcsoc;
-                    payforE = shareA;
+                    motherOwedBcso = bcsoc;
+                    motherOwedShare = shareA;
                 }
                 if (father.Text != "")
                 {
-                    payforC = bcsoc;
-                    payforF = shareB;
+                    fatherOwedBcso = bcsoc;
+                    fatherOwedShare = shareB;
                 }
             }
             decimal momavg = 0;
@@ -473,17 +474,17 @@ namespace CalroTo
             {
                 // Below 69 days the owed amount rises by (69 − days)/365 of the lower of the share
                 // and the SSR value. Example: 0 days on 365.00 adds 69.00.
-                motherPTA68 = ((69 - momavg) / 365) * FindMinBCSO(payforE, step9MotherSSRAdj.Text);
+                motherPTA68 = ((69 - momavg) / 365) * FindMinBCSO(motherOwedShare, step9MotherSSRAdj.Text);
                 motherPTA68 = Math.Round(motherPTA68, 2, MidpointRounding.AwayFromZero);
                 step9MotherPTA68.Text = motherPTA68.ToString();
-                step9MotherAdjBCSO68.Text = Math.Round(FindMinBCSO(payforE, step9MotherSSRAdj.Text) + motherPTA68, 2).ToString();
+                step9MotherAdjBCSO68.Text = Math.Round(FindMinBCSO(motherOwedShare, step9MotherSSRAdj.Text) + motherPTA68, 2).ToString();
             }
             else if (momavg > 91 && nonParentCareTaker.Text == "")
             {
                 // Above 91 days the credit is (2/182.5 × days − 1) × the other parent's BCSO × the
                 // other parent's percent, negated. At 182.5 days the factor is 0. Example: 120
                 // days gives about −0.315, and on 1000 × 40% that is −126.00.
-                motherPTA92 = ((2 / 182.5m * momavg) - 1) * payforB * (percentB / 100) * -1;
+                motherPTA92 = ((2 / 182.5m * momavg) - 1) * motherOwedBcso * (percentB / 100) * -1;
 
                 motherPTA92 = Math.Round(motherPTA92, 2, MidpointRounding.AwayFromZero);
                 step9MotherPTA92.Text = motherPTA92.ToString();
@@ -491,14 +492,14 @@ namespace CalroTo
 
             if (dadavg < 69)
             {
-                fatherPTA68 = ((69 - dadavg) / 365) * FindMinBCSO(payforF, step9FatherSSRAdj.Text);
+                fatherPTA68 = ((69 - dadavg) / 365) * FindMinBCSO(fatherOwedShare, step9FatherSSRAdj.Text);
                 fatherPTA68 = Math.Round(fatherPTA68, 2, MidpointRounding.AwayFromZero);
                 step9FatherPTA68.Text = fatherPTA68.ToString();
-                step9FatherAdjBCSO68.Text = Math.Round((FindMinBCSO(payforF, step9FatherSSRAdj.Text) + fatherPTA68), 2).ToString();
+                step9FatherAdjBCSO68.Text = Math.Round((FindMinBCSO(fatherOwedShare, step9FatherSSRAdj.Text) + fatherPTA68), 2).ToString();
             }
             else if (dadavg > 91 && nonParentCareTaker.Text == "")
             {
-                fatherPTA92 = ((2 / 182.5m * dadavg) - 1) * payforC * (percentA / 100) * -1;
+                fatherPTA92 = ((2 / 182.5m * dadavg) - 1) * fatherOwedBcso * (percentA / 100) * -1;
                 fatherPTA92 = Math.Round(fatherPTA92, 2, MidpointRounding.AwayFromZero);
                 step9FatherPTA92.Text = fatherPTA92.ToString();
             }
@@ -512,12 +513,12 @@ namespace CalroTo
             bNotCalBCSOMother = false;
             if (momavg > 91)
             {
-                motherAdjBCSO92 = Math.Round(payforE + motherPTA92, 2);
+                motherAdjBCSO92 = Math.Round(motherOwedShare + motherPTA92, 2);
                 step9MotherAdjBCSO92.Text = motherAdjBCSO92.ToString();
             }
             if (dadavg > 91)
             {
-                fatherAdjBCSO92 = Math.Round(payforF + fatherPTA92, 2);
+                fatherAdjBCSO92 = Math.Round(fatherOwedShare + fatherPTA92, 2);
                 step9FatherAdjBCSO92.Text = fatherAdjBCSO92.ToString();
             }
             // If one parent's adjusted figure goes negative, that amount moves to the other parent
@@ -704,21 +705,21 @@ namespace CalroTo
                     // totalequalparents has no effect.
                     if (totalequalparents == 0)
                     {
-                        decimal test11 = dad * (percentA / 100);
-                        decimal test12 = mom * (percentB / 100);
-                        decimal test13 = caretaker * (percentA / 100);
-                        decimal test14 = caretaker * (percentB / 100);
-                        step9MtAddexpMother.Text = (test11 + test13 - test12).ToString();
-                        step9MtAddexpFather.Text = (test12 + test14 - test11).ToString();
+                        decimal motherShareOfFatherCosts = dad * (percentA / 100);
+                        decimal fatherShareOfMotherCosts = mom * (percentB / 100);
+                        decimal motherShareOfCaretakerCosts = caretaker * (percentA / 100);
+                        decimal fatherShareOfCaretakerCosts = caretaker * (percentB / 100);
+                        step9MtAddexpMother.Text = (motherShareOfFatherCosts + motherShareOfCaretakerCosts - fatherShareOfMotherCosts).ToString();
+                        step9MtAddexpFather.Text = (fatherShareOfMotherCosts + fatherShareOfCaretakerCosts - motherShareOfFatherCosts).ToString();
                     }
                     else
                     {
-                        decimal test11 = dad * (percentA / 100);
-                        decimal test12 = mom * (percentB / 100);
-                        decimal test13 = caretaker * (percentA / 100);
-                        decimal test14 = caretaker * (percentB / 100);
-                        step9MtAddexpMother.Text = (test11 + test13 - test12).ToString();
-                        step9MtAddexpFather.Text = (test12 + test14 - test11).ToString();
+                        decimal motherShareOfFatherCosts = dad * (percentA / 100);
+                        decimal fatherShareOfMotherCosts = mom * (percentB / 100);
+                        decimal motherShareOfCaretakerCosts = caretaker * (percentA / 100);
+                        decimal fatherShareOfCaretakerCosts = caretaker * (percentB / 100);
+                        step9MtAddexpMother.Text = (motherShareOfFatherCosts + motherShareOfCaretakerCosts - fatherShareOfMotherCosts).ToString();
+                        step9MtAddexpFather.Text = (fatherShareOfMotherCosts + fatherShareOfCaretakerCosts - motherShareOfFatherCosts).ToString();
                     }
 
                 }
