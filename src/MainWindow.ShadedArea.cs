@@ -69,7 +69,7 @@ namespace CalroTo
 
             // Nothing is shaded above 2000. The loop adds 525 rows, from 2050 to 28250 inclusive,
             // so 28250 is the last amount in the table.
-            for (int amount = 2050; amount <= 28250; amount += 50)
+            for (int amount = 2050; amount <= maxIncome; amount += 50)
             {
                 // Invariant culture keeps the amount as plain digits, such as "2050", with no
                 // group separator, matching the literal rows above.

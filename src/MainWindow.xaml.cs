@@ -9,8 +9,8 @@ namespace CalroTo
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Public constants shared across the partial MainWindow class; meanings rest on unshown
-        /// usage.
+        /// The lowest and highest combined monthly income in the schedule, and the minimum order
+        /// that step 8 can apply.
         /// </summary>
         public const int minIncome = 150;
         public const int maxIncome = 28250;
